@@ -173,6 +173,7 @@ namespace SYVIVIO
                     }
                 }
             }
+            sr.Close();
 
             t.TableToMdb(dtrr, "tempt");            
         }
