@@ -25,7 +25,7 @@ namespace SYVIVIO.Tests
                 listed = list.Items.Cast<string>().ToArray();
                 okAtStart = Ui.Get<Button>(form, "btnOK").Enabled;
                 list.SelectedIndex = 1;
-                Ui.Call(typeof(Control), list, "OnClick", System.EventArgs.Empty);
+                Ui.Call(typeof(Control), list, "OnClick", EventArgs.Empty);
                 okAfterClick = Ui.Get<Button>(form, "btnOK").Enabled;
                 Ui.Click(form, "btnCancel");
             });
@@ -50,9 +50,9 @@ namespace SYVIVIO.Tests
         public void Settings_StartsMivolorWithGB()
         {
             Ui.Db(Template);
-            string self = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SYVIVIO.Tests.exe"), log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MIVOLOR.log");
+            string dir = AppDomain.CurrentDomain.BaseDirectory, log = Path.Combine(dir, "MIVOLOR.log");
             File.Delete(log);
-            Process.Start("mono", "\"" + self + "\"").WaitForExit();
+            Process.Start("mono", "\"" + Path.Combine(dir, "SYVIVIO.Tests.exe") + "\"").WaitForExit();
             for (int i = 0; i < 100 && !File.Exists(log); i++)
                 Thread.Sleep(100);
             Assert.Equal(",GB", File.ReadAllText(log).Trim());

@@ -52,14 +52,16 @@ namespace SYVIVIO.Tests
                          Ui.Rows(Ui.Get<DataGridView>(next, "dataGridView1")));
         }
 
-        [Fact]
-        public void NoRowPassingTheFilter_ShowsTheErrorInAMessageBox()
+        [Theory]
+        [InlineData(3, "The source contains no DataRows.")]
+        [InlineData(11, "Filter expression '(名称) ' does not evaluate to a Boolean term.")]
+        public void AFilterNoRowPasses_OrAnUnknownOperator_ShowsTheErrorInAMessageBox(int operator1, string error)
         {
-            Ui.Db(Template + "insert into InputTable values (1, '名称', 1, 3, 'X', 0, '', 0);" +
+            Ui.Db(Template + "insert into InputTable values (1, '名称', 1, " + operator1 + ", 'X', 0, '', 0);" +
                   "insert into OutputTable values (1, '名', '名称', 1, '等于');");
             Form next = Ui.Next("名称\t\nA\t\n");
             Assert.IsNotType<FormProcessing>(next);
-            Assert.Equal("The source contains no DataRows.", Ui.Get<string>(next, "msgbox_text"));
+            Assert.Equal(error, Ui.Get<string>(next, "msgbox_text"));
         }
     }
 }
