@@ -116,6 +116,7 @@ namespace SYVIVIO
                 f.Standard = this.Standard;
                 f.SelectTemplate = selectTemplate;
                 f.ShowDialog();
+                f.Dispose();
             }
             catch (Exception err)
             {

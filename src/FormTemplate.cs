@@ -63,6 +63,7 @@ namespace SYVIVIO
                 // to read.
                 if (!System.IO.File.Exists(dialogTxtFile.FileName))
                 {
+                    dialogTxtFile.Dispose();
                     return;
                 }
 
@@ -78,6 +79,8 @@ namespace SYVIVIO
                 };
 
                 f.ShowDialog();
+                f.Dispose();
+                dialogTxtFile.Dispose();
 
             }
             catch (Exception err)
@@ -136,44 +139,44 @@ namespace SYVIVIO
         {
             TempHelper t = new TempHelper(standard);
             DataTable dtrr = new DataTable();
-            System.IO.StreamReader sr = new System.IO.StreamReader(txtFile.FileName, System.Text.Encoding.Default);
-
-            while (!sr.EndOfStream)
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(txtFile.FileName, System.Text.Encoding.Default))
             {
-                string lastStr = sr.ReadLine();
-
-                lastStr = lastStr.Replace("\"", "");
-                lastStr = lastStr.Replace("^", "0");
-
-                string[] rowStr = lastStr.Split('\t');
-                int length = rowStr.GetLength(0);
-
-
-                if (rowStr.Length!=1)
+                while (!sr.EndOfStream)
                 {
-                    if (dtrr.Columns.Count==0)
+                    string lastStr = sr.ReadLine();
+
+                    lastStr = lastStr.Replace("\"", "");
+                    lastStr = lastStr.Replace("^", "0");
+
+                    string[] rowStr = lastStr.Split('\t');
+                    int length = rowStr.GetLength(0);
+
+
+                    if (rowStr.Length!=1)
                     {
-                        for (int i = 0; i < length-1; i++)
+                        if (dtrr.Columns.Count==0)
                         {
-                            dtrr.Columns.Add(rowStr[i], typeof(System.String));
-                        }               
-                    }
-                    else
-                    {
-                        DataRow dr = dtrr.NewRow();                       
-                        
-                        for (int i = 0; i < length-1; i++)
-                        {
-                            // A row with more fields than the header throws here; a shorter one
-                            // leaves the remaining columns null.
-                            dr[i] = rowStr[i];
+                            for (int i = 0; i < length-1; i++)
+                            {
+                                dtrr.Columns.Add(rowStr[i], typeof(System.String));
+                            }               
                         }
+                        else
+                        {
+                            DataRow dr = dtrr.NewRow();                       
+                        
+                            for (int i = 0; i < length-1; i++)
+                            {
+                                // A row with more fields than the header throws here; a shorter one
+                                // leaves the remaining columns null.
+                                dr[i] = rowStr[i];
+                            }
                        
-                        dtrr.Rows.Add(dr);
+                            dtrr.Rows.Add(dr);
+                        }
                     }
                 }
             }
-            sr.Close();
 
             t.TableToMdb(dtrr, "tempt");            
         }

@@ -57,7 +57,17 @@ namespace SYVIVIO
         public bool ExecuteNonQury(string sqlStr)
         {
             OleDbCommand cmm = CreateCommand(sqlStr);
-            int i = cmm.ExecuteNonQuery();
+            int i;
+            try
+            {
+                i = cmm.ExecuteNonQuery();
+            }
+            catch
+            {
+                cmm.Dispose();
+                Close();
+                throw;
+            }
             // Returns true only when at least one row was affected; either way the connection is
             // closed.
             if ((i == -1) | (i == 0))
@@ -84,8 +94,18 @@ namespace SYVIVIO
         {
             OleDbCommand cmd = CreateCommand(sqlStr);
             // The reader closes the shared connection when it is disposed, so the caller must
-            // close it; the next Open call reopens that connection.
-            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            // close it; the next Open call reopens that connection. A failed query releases both
+            // the command and the connection here.
+            try
+            {
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                cmd.Dispose();
+                Close();
+                throw;
+            }
         }
 
         private void Close()

@@ -90,10 +90,11 @@ namespace SYVIVIO.Tests
             Ui.Db(Template +
                   "insert into InputTable values (1, '名称', 1, 0, '', 0, '', 0), (1, '数量', 2, 1, '1', 0, '', 0);" +
                   "insert into OutputTable values (1, '名', '名称', 1, '等于'), (1, '数', '', 2, '等于全部');");
-            Form next = Ui.Next("名称\t数量\t\n螺栓\t2\t\n垫圈\t0\t\n");
+            string[] rows = null;
+            Form next = Ui.Next("名称\t数量\t\n螺栓\t2\t\n垫圈\t0\t\n", f => rows = Ui.Rows(Ui.Get<DataGridView>(f, "dataGridView1")));
             Assert.IsType<FormProcessing>(next);
             Assert.Equal("[甲][parts.txt]", Ui.Get<Label>(next, "label2").Text);
-            Assert.Equal(new[] { "螺栓|2" }, Ui.Rows(Ui.Get<DataGridView>(next, "dataGridView1")));
+            Assert.Equal(new[] { "螺栓|2" }, rows);
         }
     }
 }

@@ -46,10 +46,11 @@ namespace SYVIVIO.Tests
                   "(1, '备注', '', 9, '无关系'), (1, '公式', '', 10, '表达式');");
             // 组号 counts the changes of 类别 (A, A, B, A), 类号 (ClassKey1) those of 名称 (A, A, B, C),
             // both on the one counter; 合计 sums 数量 over rows sharing 类别, 名称 and 材料.
-            Form next = Ui.Next("名称\t类别\t材料\t图号\t父图号\t数量\t\n" +
-                                "A\tA\t钢\tP1\t\t2\t\nA\tA\t钢\tP2\tP1\t3\t\nB\tB\t钢\tP3\tP1\t4\t\nC\tA\t\tP4\tP9\t5\t\n");
-            Assert.Equal(new[] { "0|1|1|A|钢||2|5||", "1|1|1|A|钢|A|3|5||", "2|2|2|B|钢|A|4|4||", "3|3|4|C|||5|||" },
-                         Ui.Rows(Ui.Get<DataGridView>(next, "dataGridView1")));
+            string[] rows = null;
+            Ui.Next("名称\t类别\t材料\t图号\t父图号\t数量\t\n" +
+                    "A\tA\t钢\tP1\t\t2\t\nA\tA\t钢\tP2\tP1\t3\t\nB\tB\t钢\tP3\tP1\t4\t\nC\tA\t\tP4\tP9\t5\t\n",
+                    f => rows = Ui.Rows(Ui.Get<DataGridView>(f, "dataGridView1")));
+            Assert.Equal(new[] { "0|1|1|A|钢||2|5||", "1|1|1|A|钢|A|3|5||", "2|2|2|B|钢|A|4|4||", "3|3|4|C|||5|||" }, rows);
         }
 
         [Theory]

@@ -93,12 +93,12 @@ namespace SYVIVIO.Tests
             return shown;
         }
 
-        /// <summary>OK with the first template and the parts list, then 下一步: the window that 下一步 opened.</summary>
-        public static Form Next(string parts)
+        /// <summary>OK with the first template and the parts list, then 下一步: the window that 下一步 opened, handed to whileOpen.</summary>
+        public static Form Next(string parts, Action<Form> whileOpen = null)
         {
             Form next = null;
             using (FormTemplate form = Template(parts))
-                Modal(() => Click(form, "btnOK"), original => next = Modal(() => Click(original, "btnNext"), null));
+                Modal(() => Click(form, "btnOK"), original => next = Modal(() => Click(original, "btnNext"), whileOpen));
             return next;
         }
 
