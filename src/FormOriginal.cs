@@ -41,7 +41,7 @@ namespace SYVIVIO
         /// seen. It starts at 0, so the first class is 1, and it carries on across calls to
         /// SumData.
         /// </summary>
-        int i = 0;
+        int classNumber = 0;
 
         private DataTable dttable = new DataTable();
 
@@ -244,26 +244,26 @@ namespace SYVIVIO
                                 {
                                     if (ClassText == dtprocessing.Rows[i][dtc.Rows[0][0].ToString()].ToString())
                                     {
-                                        dr[outData] = this.i.ToString();
+                                        dr[outData] = classNumber.ToString();
                                     }
                                     else
                                     {
                                         ClassText = dtprocessing.Rows[i][dtc.Rows[0][0].ToString()].ToString();
-                                        this.i++;
-                                        dr[outData] = this.i.ToString();
+                                        classNumber++;
+                                        dr[outData] = classNumber.ToString();
                                     }
                                 }
                                 else
                                 {
                                     if (ClassText == dtprocessing.Rows[i][dtc2.Rows[0][0].ToString()].ToString())
                                     {
-                                        dr[outData] = this.i.ToString();
+                                        dr[outData] = classNumber.ToString();
                                     }
                                     else
                                     {
                                         ClassText = dtprocessing.Rows[i][dtc2.Rows[0][0].ToString()].ToString();
-                                        this.i++;
-                                        dr[outData] = this.i.ToString();
+                                        classNumber++;
+                                        dr[outData] = classNumber.ToString();
                                     }
                                 }
                                 break;
