@@ -81,8 +81,7 @@ namespace SYVIVIO
                 dtt.Columns.Add(dt.Rows[i][0].ToString());
             }
 
-            string str = "tempt";
-            DataTable dtrr = tempHelper.GetDataTableByTableName(str);
+            DataTable dtrr = tempHelper.GetDataTableByTableName("tempt");
 
             // ImportRow matches columns by name, so fields of "tempt" the template does not name
             // are dropped and template names missing from the file stay empty.
@@ -156,7 +155,7 @@ namespace SYVIVIO
                 // An input with Operator1 "0" adds no condition. Condition 1 joins both
                 // comparisons with AND, 2 joins them with OR, and anything else uses the first
                 // only. Each clause ends in " AND ".
-                if (!(dtIn.Rows[i]["Operator1"].ToString() == "0"))
+                if (dtIn.Rows[i]["Operator1"].ToString() != "0")
                 {
                     string s, s2;
                     if (dtIn.Rows[i]["Condition"].ToString() == "1")
@@ -199,7 +198,7 @@ namespace SYVIVIO
             if (str.Length > 4)
             {
                 str = str.Substring(0, str.Length - 4);
-                dtprocessing = dtprocessing.Select(str).CopyToDataTable<DataRow>();       
+                dtprocessing = dtprocessing.Select(str).CopyToDataTable();       
             }
             t.TableToMdb(dtprocessing, "原始汇总数据");
 
@@ -326,8 +325,7 @@ namespace SYVIVIO
             }
             // Written and read back so the caller gets the table as stored.
             t.TableToMdb(dtt, "过程汇总数据");
-            string str5 = "过程汇总数据";
-            dtt = t.GetDataTableByTableName(str5);
+            dtt = t.GetDataTableByTableName("过程汇总数据");
 
             return dtt;
 

@@ -110,9 +110,6 @@ namespace SYVIVIO
 
         private void btnSet_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process p = new System.Diagnostics.Process();
-
-            p.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             System.Diagnostics.Process.Start(Application.StartupPath + @"\MIVOLOR.exe", @",GB");
 
         }
