@@ -47,40 +47,40 @@ namespace SYVIVIO
                 // OK is enabled only after a click lands on a template, so a selection is expected
                 // here; any exception is shown in a message box.
                 this.SelectTemplate = lstTemplate.SelectedItem.ToString();
-                OpenFileDialog dialogTxtFile = new OpenFileDialog();
-
-                dialogTxtFile.FileName = FilePath;
-
-                if (!System.IO.File.Exists(dialogTxtFile.FileName))
+                // The dialog is released on every path, also when reading the file throws.
+                using (OpenFileDialog dialogTxtFile = new OpenFileDialog())
                 {
-                    dialogTxtFile.Filter = Properties.Resources.String2;
-                    dialogTxtFile.Multiselect = false;
+                    dialogTxtFile.FileName = FilePath;
 
-                    dialogTxtFile.ShowDialog();
+                    if (!System.IO.File.Exists(dialogTxtFile.FileName))
+                    {
+                        dialogTxtFile.Filter = Properties.Resources.String2;
+                        dialogTxtFile.Multiselect = false;
+
+                        dialogTxtFile.ShowDialog();
+                    }
+
+                    // Checked again because the user may cancel the dialog, leaving no existing file
+                    // to read.
+                    if (!System.IO.File.Exists(dialogTxtFile.FileName))
+                    {
+                        return;
+                    }
+
+                    // Must run before FormOriginal opens, since its Load reads the table "tempt"
+                    // written here.
+                    TxtToMdb(dialogTxtFile);
+
+                    FormOriginal f = new FormOriginal
+                    {
+                        SelectTemplate = this.selectTemplate,
+                        dialogTxtFile = dialogTxtFile,
+                        Standard = this.standard
+                    };
+
+                    f.ShowDialog();
+                    f.Dispose();
                 }
-
-                // Checked again because the user may cancel the dialog, leaving no existing file
-                // to read.
-                if (!System.IO.File.Exists(dialogTxtFile.FileName))
-                {
-                    dialogTxtFile.Dispose();
-                    return;
-                }
-
-                // Must run before FormOriginal opens, since its Load reads the table "tempt"
-                // written here.
-                TxtToMdb(dialogTxtFile);
-
-                FormOriginal f = new FormOriginal
-                {
-                    SelectTemplate = this.selectTemplate,
-                    dialogTxtFile = dialogTxtFile,
-                    Standard = this.standard
-                };
-
-                f.ShowDialog();
-                f.Dispose();
-                dialogTxtFile.Dispose();
 
             }
             catch (Exception err)
